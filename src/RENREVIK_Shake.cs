@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class RENREVIK_Shake : MonoBehaviour {
+public static bool Switch;
+	MeshMorpher mesh;
+	void Start () {
+		Switch = false;
+		mesh = GetComponent<MeshMorpher>();
+	}
+	
+	void Update () {
+		// Abs of sin gives a 0 to 1 morph weight that cycles about 6.4 times a second while Switch
+		// is on.
+		if(Switch == true)
+		mesh.SetMeshState(Mathf.Abs(Mathf.Sin(Time.time * 20)));
+	}
+}
