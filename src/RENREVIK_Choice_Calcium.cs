@@ -19,7 +19,7 @@ public class RENREVIK_Choice_Calcium : MonoBehaviour {
 	/// Answers are 1-based button numbers, 1 for A to 4 for D, matched against
 	/// Form_Question.OnButton.
 	/// </summary>
-	int[] Select_Answer = new int[]{ 4, 1, 2, 4, 2, 4}; //选择题的答案
+	int[] Select_Answer = new int[]{ 4, 1, 2, 4, 2, 2}; //选择题的答案
 	public static int Flow;
 	public static int Result;
 	public static bool Matter;
@@ -66,14 +66,9 @@ public class RENREVIK_Choice_Calcium : MonoBehaviour {
 					if(Result == Select_Answer[i])
 					{
 						Flow++;
+						return;
 					}
 					else return;
-				}
-			// Reaching index 5 bumps Flow once more, so the sixth question is passed over whatever
-			// the answer.
-			if(Flow == 5)
-				{
-				Flow++;
 				}
 		}
 	}

@@ -85,10 +85,6 @@ public class RENREVIK_Phosphorus_Content_Calcium : MonoBehaviour {
 						return;
 					}
 				}
-				// Reaching 5 jumps straight to 6, so question index 5 is never asked.
-				if(Flow == 5){
-					Flow ++;
-				}
 			}
 		}
 	}
