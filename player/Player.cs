@@ -13,8 +13,7 @@ public class Player
     public Player(string level)
     {
         Engine.BuildLevel = Scenes.Build;
-        Engine.UnderCursor = null;
-        Engine.Load(level);
+        Engine.Start(level);
     }
 
     public static void Main(string[] args)

@@ -28,6 +28,14 @@ namespace UnityEngine
         private static readonly Dictionary<(MonoBehaviour, string), List<string>> previousLog = new Dictionary<(MonoBehaviour, string), List<string>>();
         private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
+        /// <summary>Starts the engine anew on the named level's scene.</summary>
+        public static void Start(string level)
+        {
+            HasQuit = quitting = false;
+            UnderCursor = null;
+            Load(level);
+        }
+
         /// <summary>Swaps the whole scene for the named level's; statics stay.</summary>
         public static void Load(string level)
         {

@@ -110,14 +110,14 @@ namespace UnityEngine
 
         private static void Leave() { (origin, clip) = areas.Pop(); }
 
-        /// <summary>Records what is drawn where it shows on the screen; what its area clips away whole is not drawn.</summary>
+        /// <summary>Records what is drawn where it shows on the screen, on one line; what its area clips away whole is not drawn.</summary>
         private static Rect Record(string what, Rect rect, string text)
         {
             Rect screen = new Rect(origin.x + rect.x, origin.y + rect.y, rect.width, rect.height);
             bool shown = screen.x < clip.x + clip.width && screen.x + screen.width > clip.x
                 && screen.y < clip.y + clip.height && screen.y + screen.height > clip.y;
             if (shown)
-                Engine.Drawn.Add(new string(' ', 2 * areas.Count) + what + " " + screen + " " + text);
+                Engine.Drawn.Add(new string(' ', 2 * areas.Count) + what + " " + screen + " " + (text ?? string.Empty).Replace("\n", "\\n"));
             return screen;
         }
     }
