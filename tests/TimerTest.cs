@@ -10,7 +10,7 @@ public class TimerTest
     public void OneLoopFiresOnceAndCloses_NoLoopsRepeatUntilStopped_AtMostOnceAFrame()
     {
         Engine.BuildLevel = level => { };
-        Engine.Load("empty");
+        Engine.Start("empty");
         Timer once = new Timer(10, 1);
         Timer repeat = new Timer(1, 0);
         once.OpenTimer();

@@ -37,7 +37,7 @@ namespace UnityEngine
         }
 
         /// <summary>Swaps the whole scene for the named level's; statics stay.</summary>
-        public static void Load(string level)
+        private static void Load(string level)
         {
             scene.Clear();
             previousLog.Clear();

@@ -23,8 +23,6 @@ namespace UnityEngine
             t = Mathf.Clamp01(t);
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
-
-        public override string ToString() { return $"({x:F2}, {y:F2}, {z:F2})"; }
     }
 
     public struct Quaternion
@@ -51,8 +49,7 @@ namespace UnityEngine
     public struct Color
     {
         public float r, g, b, a;
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
-        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+        public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1f; }
         public static Color white { get { return new Color(1, 1, 1); } }
     }
 
