@@ -66,9 +66,8 @@ public class RENREVIK_Choice_Calcium : MonoBehaviour {
 					if(Result == Select_Answer[i])
 					{
 						Flow++;
-						return;
 					}
-					else return;
+					return;
 				}
 		}
 	}
