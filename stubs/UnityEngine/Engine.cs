@@ -101,12 +101,10 @@ namespace UnityEngine
         /// <summary>Delivers OnCollisionEnter to both objects' scripts, as the engine's physics does on contact.</summary>
         public static void Collide(GameObject a, GameObject b)
         {
-            foreach (Component component in a.components.ToArray())
-                if (component is MonoBehaviour behaviour)
-                    Send(behaviour, "OnCollisionEnter", new Collision(b));
-            foreach (Component component in b.components.ToArray())
-                if (component is MonoBehaviour behaviour)
-                    Send(behaviour, "OnCollisionEnter", new Collision(a));
+            foreach ((GameObject self, GameObject other) in new[] { (a, b), (b, a) })
+                foreach (Component component in self.components.ToArray())
+                    if (component is MonoBehaviour behaviour)
+                        Send(behaviour, "OnCollisionEnter", new Collision(other));
         }
 
         internal static Vector2 GuiMouse() { return new Vector2(Input.position.x, Screen.height - Input.position.y); }
