@@ -69,9 +69,8 @@ namespace UnityEngine
         /// <summary>True in the pass of the frame in which the left button was pressed inside the button.</summary>
         public static bool Button(Rect rect, string text)
         {
-            Rect screen = Record("button", rect, text);
-            Vector2 press = Engine.GuiMouse();
-            return Engine.Pressed() && clip.Contains(press) && screen.Contains(press);
+            Rect visible = Record("button", rect, text);
+            return Engine.Pressed() && visible.Contains(Engine.GuiMouse());
         }
 
         /// <summary>The record names the style, which tells the menu's down and up buttons apart.</summary>
@@ -84,9 +83,8 @@ namespace UnityEngine
         /// <summary>The wheel over the view moves the scroll position within the content.</summary>
         public static Vector2 BeginScrollView(Rect position, Vector2 scroll, Rect view)
         {
-            Rect screen = Record("scroll view", position, string.Empty);
-            Vector2 mouse = Engine.GuiMouse();
-            if (Engine.wheel != 0 && clip.Contains(mouse) && screen.Contains(mouse))
+            Rect visible = Record("scroll view", position, string.Empty);
+            if (Engine.wheel != 0 && visible.Contains(Engine.GuiMouse()))
             {
                 float most = System.Math.Max(0, view.height - position.height);
                 scroll.y = System.Math.Min(most, System.Math.Max(0, scroll.y + Engine.wheel));
@@ -100,25 +98,31 @@ namespace UnityEngine
         private static void Enter(Rect rect, Vector2 scroll)
         {
             areas.Push((origin, clip));
-            Rect screen = new Rect(origin.x + rect.x, origin.y + rect.y, rect.width, rect.height);
-            float left = System.Math.Max(clip.x, screen.x), top = System.Math.Max(clip.y, screen.y);
-            float right = System.Math.Min(clip.x + clip.width, screen.x + screen.width);
-            float bottom = System.Math.Min(clip.y + clip.height, screen.y + screen.height);
-            clip = new Rect(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
+            Rect screen = OnScreen(rect);
+            clip = Visible(screen);
             origin = new Vector2(screen.x - scroll.x, screen.y - scroll.y);
         }
 
         private static void Leave() { (origin, clip) = areas.Pop(); }
 
-        /// <summary>Records what is drawn where it shows on the screen, on one line; what its area clips away whole is not drawn.</summary>
+        private static Rect OnScreen(Rect rect) { return new Rect(origin.x + rect.x, origin.y + rect.y, rect.width, rect.height); }
+
+        /// <summary>The part of a screen rect that the current area does not clip away.</summary>
+        private static Rect Visible(Rect screen)
+        {
+            float left = System.Math.Max(clip.x, screen.x), top = System.Math.Max(clip.y, screen.y);
+            float right = System.Math.Min(clip.x + clip.width, screen.x + screen.width);
+            float bottom = System.Math.Min(clip.y + clip.height, screen.y + screen.height);
+            return new Rect(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
+        }
+
+        /// <summary>Records what is drawn where it shows on the screen, on one line, unless its area clips it away whole; returns its visible part.</summary>
         private static Rect Record(string what, Rect rect, string text)
         {
-            Rect screen = new Rect(origin.x + rect.x, origin.y + rect.y, rect.width, rect.height);
-            bool shown = screen.x < clip.x + clip.width && screen.x + screen.width > clip.x
-                && screen.y < clip.y + clip.height && screen.y + screen.height > clip.y;
-            if (shown)
+            Rect screen = OnScreen(rect), visible = Visible(screen);
+            if (visible.width > 0 && visible.height > 0)
                 Engine.Drawn.Add(new string(' ', 2 * areas.Count) + what + " " + screen + " " + (text ?? string.Empty).Replace("\n", "\\n"));
-            return screen;
+            return visible;
         }
     }
 }
