@@ -4,7 +4,7 @@ using Xunit;
 public class PartsTest
 {
     /// <summary>An empty scene, for the parts that the test places itself.</summary>
-    private static void EmptyScene()
+    internal static void EmptyScene()
     {
         Engine.BuildLevel = level => { };
         Engine.Start("parts");

@@ -9,8 +9,7 @@ public class TimerTest
     [Fact]
     public void OneLoopFiresOnceAndCloses_NoLoopsRepeatUntilStopped_AtMostOnceAFrame()
     {
-        Engine.BuildLevel = level => { };
-        Engine.Start("empty");
+        PartsTest.EmptyScene();
         Timer once = new Timer(10, 1);
         Timer repeat = new Timer(1, 0);
         once.OpenTimer();
