@@ -32,8 +32,6 @@ public class RENREVIK_ModelYN : MonoBehaviour
                         tr.GetChild(i).renderer.enabled = IS;      //开启或关闭该子物体的网格渲染器
                         tr.GetChild(i).renderer.collider.enabled = IS;      //开启或关闭该子物体的碰撞体
                     }
-                    tr.GetChild(i).renderer.enabled = IS;      //开启或关闭该子物体的网格渲染器
-                    tr.GetChild(i).renderer.collider.enabled = IS;      //开启或关闭该子物体的碰撞体
                 }
                 else
                 {
@@ -63,7 +61,6 @@ public class RENREVIK_ModelYN : MonoBehaviour
                     {
                         tr.GetChild(i).renderer.enabled = IS;      //开启或关闭该子物体的网格渲染器
                     }                    
-                    tr.GetChild(i).renderer.enabled = IS;      //开启或关闭该子物体的网格渲染器
                 }
                 else
                 {

@@ -116,12 +116,15 @@ public class PartsTest
     }
 
     [Fact]
-    public void ModelYNSetsTheChildrenOfANamedObject()
+    public void ModelYNSetsTheChildrenOfANamedObjectPastAGroupWithoutRenderer()
     {
         EmptyScene();
         GameObject tree = GameObject.Find("tree"), branch = GameObject.Find("branch"), leaf = GameObject.Find("leaf"), twig = GameObject.Find("twig");
         branch.transform.parent = tree.transform;
         leaf.transform.parent = branch.transform;
+        GameObject group = new GameObject("group");
+        GameObject.Find("bud").transform.parent = group.transform;
+        group.transform.parent = tree.transform;
         twig.transform.parent = tree.transform;
         RENREVIK_ModelYN.SetGameObjectCillider(false, "tree");
         Assert.Equal("11 00 11 00", State(tree, branch, leaf, twig));
