@@ -41,9 +41,9 @@ public class MeshMorpher:MonoBehaviour {
 		for(int i = 0; i< _vertices.Length; i++)
 		{
 			_vertices[i]=Vector3.Lerp(_vertPos[Mathf.Clamp(index-1,0,index)][i],_vertPos[index][i],(percent%temp)/temp);
-			// At exactly 1 the remainder is 0, which would pick the previous state, so the last
-			// state is set directly.
-			if(percent == 1f)
+			// On a state's own value (or at exactly 1) the remainder is 0, which would pick the
+			// previous state, so that state is set directly.
+			if(percent == 1f || percent%temp == 0f)
 			{
 				_vertices[i]=_vertPos[index][i];
 			}

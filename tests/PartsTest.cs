@@ -32,6 +32,8 @@ public class PartsTest
         MeshMorpher morpher = three.GetComponent<MeshMorpher>();
         morpher.SetMeshState(0);
         Assert.Equal(0, Vertex(three));
+        morpher.SetMeshState(0.5f);
+        Assert.Equal(1, Vertex(three));
         morpher.SetMeshState(0.7f);
         Assert.Equal(1.8f, Vertex(three), 5);
         morpher.SetMeshState(1);
