@@ -289,7 +289,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					RENREVIK_ModHide.FAMod(new string[]{"spoon"});
 					RENREVIK_ModHide.TModName(new string[]{"saozi"});
 				}
-				if(Ray.collider.name=="zhi001"&&Flow==24){
+				if(Ray.collider.name=="zhi001"&&ToolName=="saozi"&&Flow==24){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"spoon"});
 					RENREVIK_ModHide.FModName(new string[]{"saozi"});
@@ -462,7 +462,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&Flow==51){
+				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==51){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -486,7 +486,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="tianpingdibu"&&Flow==55){
+				if(Ray.collider.name=="tianpingdibu"&&ToolName=="beizi1"&&Flow==55){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -510,7 +510,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&Flow==59){
+				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==59){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
