@@ -11,7 +11,7 @@ public class RENREVIK_Menu : MonoBehaviour
     private string two;
     private string three;
     private string four;
-    private string name;                          //用于时刻显示场景名
+    private string title;                         //用于时刻显示场景名
     private string Button_name;                   //用于动态改变按钮名
     private bool Window_Switch;                   //用于打开和收回菜单窗口
     private bool OnScreen;                          //用于切换全屏和窗口的判断语句
@@ -34,22 +34,22 @@ public class RENREVIK_Menu : MonoBehaviour
         four = "饲料中磷含量的测定";
 
 
-	    // The title comes from the loaded scene's name. Any other scene leaves name unset.
+	    // The title comes from the loaded scene's name. Any other scene leaves title unset.
 	    if (Application.loadedLevelName == "Wet_Content")
 	    {
-	        name = one;
+	        title = one;
 	    }
 	    if (Application.loadedLevelName == "content")
 	    {
-	        name = two;
+	        title = two;
 	    }
 	    if (Application.loadedLevelName == "Calcium")
 	    {
-	        name = three;
+	        title = three;
 	    }
 	    if (Application.loadedLevelName == "Phosphorus_Content")
 	    {
-	        name = four;
+	        title = four;
 	    }
 	}
 	
@@ -102,22 +102,22 @@ public class RENREVIK_Menu : MonoBehaviour
             {   
 				// Relative paths with Windows separators, passed straight to Application.OpenURL.
 				Application.OpenURL("Data\\水分.docx"); 
-                name = one;
+                title = one;
             }
             if (Application.loadedLevelName == "content")
             {  
 				Application.OpenURL("Data\\灰分.docx"); 
-                name = two;
+                title = two;
             }
             if (Application.loadedLevelName == "Calcium")
             {
                 Application.OpenURL("Data\\粗蛋白.docx"); 
-                name = three;
+                title = three;
             }
             if (Application.loadedLevelName == "Phosphorus_Content")
             {   
                 Application.OpenURL("Data\\磷.docx"); 
-                name = four;
+                title = four;
             }
 		}
         //全屏和窗口的
@@ -136,7 +136,7 @@ public class RENREVIK_Menu : MonoBehaviour
     void MenuWindow(int WindowID)
     {
 
-        GUI.Label(new Rect(0, 0, 200, 30),  name);    //软件名显示   
+        GUI.Label(new Rect(0, 0, 200, 30),  title);    //软件名显示   
 
         //菜单打开和收回的按钮
         if (GUI.Button(new Rect(165, 0, 33, 29), string.Empty ,Button_name))
@@ -167,22 +167,22 @@ public class RENREVIK_Menu : MonoBehaviour
             if (GUI.Button(new Rect(3, 0, 186, 31), one,"button"))                      
             {
                 Application.LoadLevel("Wet_Content");
-                name = one;               
+                title = one;               
             }
             if (GUI.Button(new Rect(3, 31, 186, 31), two , "button"))        
             {
                 Application.LoadLevel("content");
-                name = two;         
+                title = two;         
             }          
             if (GUI.Button(new Rect(3, 62, 186, 31), three, "button"))            
             {
                 Application.LoadLevel("Calcium");
-                name = three;                    
+                title = three;                    
             }
             if (GUI.Button(new Rect(3, 93, 186, 31), four, "button")) 
             {
                 Application.LoadLevel("Phosphorus_Content");
-                name = four;              
+                title = four;              
             }
             GUI.EndScrollView();         
         } 
