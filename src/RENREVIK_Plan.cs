@@ -14,20 +14,20 @@ public class RENREVIK_Plan : MonoBehaviour {
 		// Reset on each load because the field is static and would otherwise keep the old bar
 		// length.
 		width = 0;
-		Width.OpenTimer ();
+		BarTimer.OpenTimer ();
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		if(Width.CheckTime())
+		if(BarTimer.CheckTime())
 		{
 			// Interval 10 becomes 0.01 s in Timer, so 3 pixels per tick fills 862 pixels in about
 			// 288 ticks, roughly 2.9 s at most, since CheckTime fires at most once per frame.
 			width+=3;
 			if(width>=862)
 			{
-				Width.StopTimer();
+				BarTimer.StopTimer();
 				Application.LoadLevel("KaoSiTi");
 			}
 		}
@@ -40,5 +40,5 @@ public class RENREVIK_Plan : MonoBehaviour {
 	}
 	
 	//进度条开启计时器
-	private static Timer Width = new Timer(10,-1);
+	private static Timer BarTimer = new Timer(10,-1);
 }
