@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class RENREVIK_Shake : MonoBehaviour {
 public static bool Switch;
-	MeshMorpher mesh;
+	MeshMorpher morpher;
 	void Start () {
 		Switch = false;
-		mesh = GetComponent<MeshMorpher>();
+		morpher = GetComponent<MeshMorpher>();
 	}
 	
 	void Update () {
 		// Abs of sin gives a 0 to 1 morph weight that cycles about 6.4 times a second while Switch
 		// is on.
 		if(Switch == true)
-		mesh.SetMeshState(Mathf.Abs(Mathf.Sin(Time.time * 20)));
+		morpher.SetMeshState(Mathf.Abs(Mathf.Sin(Time.time * 20)));
 	}
 }
