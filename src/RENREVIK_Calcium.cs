@@ -166,7 +166,7 @@ public class RENREVIK_Calcium : MonoBehaviour {
 				}
 				// Flow 7 needs the C2 animation started at step 6 to end first, so the click that
 				// set 7 cannot set 8 in the same frame.
-				if(R.collider.name == "tianpingbashou" && Flow == 7 && DontIsPlay("Electronic_says") == false)
+				if(R.collider.name == "tianpingbashou" && Flow == 7 && IsPlaying("Electronic_says") == false)
 				{
 					Animation ("Electronic_says", "C1");
 					Flow = 8;
@@ -175,7 +175,7 @@ public class RENREVIK_Calcium : MonoBehaviour {
 				// Either folded paper counts as the same target.
 				if(R.collider.name == "zhi005" || R.collider.name == "zhi006")
 				{
-					if(Flow == 8 && DontIsPlay("Electronic_says") == false)
+					if(Flow == 8 && IsPlaying("Electronic_says") == false)
 					{
 						ToolName = "Fzhi";
 						RENREVIK_ModHide.FAMod(new string[]{"zhi005","zhi006"});//两张折叠支持纸提取（T），原来隐藏（F）。
@@ -196,7 +196,7 @@ public class RENREVIK_Calcium : MonoBehaviour {
 					Animation ("Electronic_says", "C2");
 					Flow = 10;
 				}
-				if(R.collider.name == "Sphere002" && Flow == 10 && DontIsPlay("Electronic_says") == false)
+				if(R.collider.name == "Sphere002" && Flow == 10 && IsPlaying("Electronic_says") == false)
 				{
 					Animation ("Digest_the_furnace", "C1");
 					Flow = 11;
@@ -204,14 +204,14 @@ public class RENREVIK_Calcium : MonoBehaviour {
 
 				if(R.collider.name == "zhi005" || R.collider.name == "zhi006")
 				{
-					if(Flow == 11 && DontIsPlay("Digest_the_furnace") == false )
+					if(Flow == 11 && IsPlaying("Digest_the_furnace") == false )
 					{
 						Animation ("Vegetable_parchment_1", "C1");//粉末的灰化
 						Flow = 12;
 					}
 				}
 
-				if(R.collider.name == "test_tube1" && Flow == 12 && DontIsPlay("Vegetable_parchment_1") == false)
+				if(R.collider.name == "test_tube1" && Flow == 12 && IsPlaying("Vegetable_parchment_1") == false)
 				{
 					Animation ("test_tube1", "C1");//添加浓硝酸
 					Flow = 13;
@@ -219,14 +219,14 @@ public class RENREVIK_Calcium : MonoBehaviour {
 
 				if(R.collider.name == "zhi003" || R.collider.name == "zhi004")
 				{
-					if(Flow == 13 && DontIsPlay("test_tube1") == false)
+					if(Flow == 13 && IsPlaying("test_tube1") == false)
 					{
 						Animation ("Vegetable_parchment_2", "C1");//消煮
 						Flow = 14;
 					}
 				}
 
-				if(R.collider.name == "Sphere002" && Flow == 14 && DontIsPlay("Vegetable_parchment_2") == false)
+				if(R.collider.name == "Sphere002" && Flow == 14 && IsPlaying("Vegetable_parchment_2") == false)
 				{
 					Animation ("Digest_the_furnace", "C2");
 					Flow = 15;
@@ -264,28 +264,28 @@ public class RENREVIK_Calcium : MonoBehaviour {
 					Animation ("test_tube2", "C1");
 					Flow = 20;
 				}
-				if(R.collider.name == "rongQi032" && Flow == 20 && DontIsPlay("test_tube2") == false)
+				if(R.collider.name == "rongQi032" && Flow == 20 && IsPlaying("test_tube2") == false)
 				{
 					Animation ("Mixed_indicator", "C1");
 					Flow = 21;
 				}
-				if(R.collider.name == "rongQi007" && Flow == 21 && DontIsPlay("Mixed_indicator") == false)
+				if(R.collider.name == "rongQi007" && Flow == 21 && IsPlaying("Mixed_indicator") == false)
 				{
 					Animation ("Conical_flask", "C1");
 					Flow = 22;
 				}
 
-				if(R.collider.name == "Sphere002" && Flow == 22 && DontIsPlay("Conical_flask") == false)
+				if(R.collider.name == "Sphere002" && Flow == 22 && IsPlaying("Conical_flask") == false)
 				{
 					Animation ("Digest_the_furnace", "C1");
 					Flow = 23;
 				}
-				if(R.collider.name == "The_digestive_tube" && Flow == 23 && DontIsPlay("Digest_the_furnace") == false)
+				if(R.collider.name == "The_digestive_tube" && Flow == 23 && IsPlaying("Digest_the_furnace") == false)
 				{
 					Animation("The_digestive_tube", "C1");
 					Flow = 24;
 				}
-				if(R.collider.name == "danBaiZhi013" && Flow == 24 && DontIsPlay("The_digestive_tube") == false)
+				if(R.collider.name == "danBaiZhi013" && Flow == 24 && IsPlaying("The_digestive_tube") == false)
 				{
 					kaiguan = false;
 					Flow = 25;
@@ -296,7 +296,7 @@ public class RENREVIK_Calcium : MonoBehaviour {
 					Animation ("table2","C1");
 					Flow = 27;
 				}
-				if(R.collider.name == "danBaiZhi018" && Flow == 27 && DontIsPlay("table2") == false)
+				if(R.collider.name == "danBaiZhi018" && Flow == 27 && IsPlaying("table2") == false)
 				{
 					GameObject.Find("danBaiZhi018").renderer.material.color = new Color(13f/255,84f/255,3f/255);
 					Flow = 28;
@@ -361,26 +361,26 @@ public class RENREVIK_Calcium : MonoBehaviour {
 
 		// Steps 4 and 5 advance on animation end rather than clicks, so they are checked every
 		// frame outside the mouse block.
-		if(DontIsPlay("spoon") == false && Flow == 4)
+		if(IsPlaying("spoon") == false && Flow == 4)
 		{
 			Animation ("spoon", "C2");
 			Animation ("powder", "C1");
 			Flow = 5;
 		}
-		if(DontIsPlay("spoon") == false && Flow == 5)
+		if(IsPlaying("spoon") == false && Flow == 5)
 		{
 			RENREVIK_ModHide.TAMod(new string[]{"zhi006"});
 			RENREVIK_ModHide.FModName(new string[]{"zhi002"});
 			Flow = 6;
 		}
 
-		if(DontIsPlay("test_tube1") == false && Flow == 13)
+		if(IsPlaying("test_tube1") == false && Flow == 13)
 		{
 			GameObject.Find("test_tube1").transform.position = new Vector3(7.478f,5.637f,25.345f); 
 		}
 
 	//观察沉淀的过程
-		if(DontIsPlay("The_digestive_tube") == false && Flow == 24)
+		if(IsPlaying("The_digestive_tube") == false && Flow == 24)
 		{
 			RENREVIK_ModHide.TModName(new string[]{"Cylinder002"});
 		}
@@ -418,7 +418,7 @@ public class RENREVIK_Calcium : MonoBehaviour {
 	/// <summary>
 	/// True while playing; callers use == false to wait until an animation ends.
 	/// </summary>
-	public static bool DontIsPlay(string Name)
+	public static bool IsPlaying(string Name)
 	{
 		return GameObject.Find (Name).animation.isPlaying;
 	}

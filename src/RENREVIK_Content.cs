@@ -171,15 +171,15 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("dryer","C2");
 					Flow=5;
 				}
-				if(Ray.collider.name=="dianluSET"&&Flow==5&&!DontIsPlay("dryer")){
+				if(Ray.collider.name=="dianluSET"&&Flow==5&&!IsPlaying("dryer")){
 					Flow=6;
 				}
-				if(Ray.collider.name=="dianLu017"&&!DontIsPlay("dryer")&&Flow==6){
+				if(Ray.collider.name=="dianLu017"&&!IsPlaying("dryer")&&Flow==6){
 					Animation("dryer","C1");
 					Flow=7;
 				}
 				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
-					if(Flow==8&&!DontIsPlay("dryer")){
+					if(Flow==8&&!IsPlaying("dryer")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
@@ -198,7 +198,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("dryer","C2");
 					Flow=10;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==10&&!DontIsPlay("dryer")){
+				if(Ray.collider.name=="ganZaoQi002"&&Flow==10&&!IsPlaying("dryer")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=11;
 				}
@@ -225,12 +225,12 @@ public class RENREVIK_Content : MonoBehaviour {
 				
 				// Clicked on the same collider as the step above. Without the isPlaying check, a
 				// held button would play C1 in the frame right after C2 started.
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==14&&!DontIsPlay("Cooling_the_beaker")){
+				if(Ray.collider.name=="ganZaoQi002"&&Flow==14&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=15;
 				}
 				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
-					if(Flow==16&&!DontIsPlay("Cooling_the_beaker")){
+					if(Flow==16&&!IsPlaying("Cooling_the_beaker")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
@@ -249,12 +249,12 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("Cooling_the_beaker","C2");
 					Flow=18;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==18&&!DontIsPlay("Cooling_the_beaker")){
+				if(Ray.collider.name=="tianpingbashou"&&Flow==18&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Electronic_says","C1");
 					Flow=19;
 				}
 				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
-					if(Flow==20&&!DontIsPlay("Electronic_says")){
+					if(Flow==20&&!IsPlaying("Electronic_says")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
@@ -275,7 +275,7 @@ public class RENREVIK_Content : MonoBehaviour {
 				}
 				// Same guard as for the cooling cabinet: it waits for C2 to end before C1 so a
 				// held click cannot skip the step.
-				if(Ray.collider.name=="tianpingbashou"&&Flow==22&&!DontIsPlay("Electronic_says")){
+				if(Ray.collider.name=="tianpingbashou"&&Flow==22&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=23;
 				}
@@ -305,12 +305,12 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("Electronic_says","C2");
 					Flow=29;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==29&&!DontIsPlay("Electronic_says")){
+				if(Ray.collider.name=="tianpingbashou"&&Flow==29&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=30;
 				}
 				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
-					if(Flow==31&&!DontIsPlay("Electronic_says")){
+					if(Flow==31&&!IsPlaying("Electronic_says")){
 						ToolName="beizi1";
 						// rongQi037 (the sample) is hidden and shown along with the beaker, so it
 						// travels with it into the furnace.
@@ -338,7 +338,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("tong_feng_gui","C1");
 					NewFlow=2;
 				}
-				if(Ray.collider.name=="wanYongLu002"&&Flow==33&&!DontIsPlay("Electronic_says")){
+				if(Ray.collider.name=="wanYongLu002"&&Flow==33&&!IsPlaying("Electronic_says")){
 					if(NewFlow==2){
 						WYL_Switch.OpenTimer();
 						Flow=34;
@@ -399,7 +399,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("dryer","C2");
 					Flow=40;
 				}
-				if(Ray.collider.name=="dianluSET"&&Flow==40&&!DontIsPlay("dryer")){
+				if(Ray.collider.name=="dianluSET"&&Flow==40&&!IsPlaying("dryer")){
 					Flow=41;
 				}
 				if(Ray.collider.name=="dianLu017"&&Flow==41){
@@ -426,7 +426,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("dryer","C2");
 					Flow=45;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==45&&!DontIsPlay("dryer")){
+				if(Ray.collider.name=="ganZaoQi002"&&Flow==45&&!IsPlaying("dryer")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=46;
 				}
@@ -451,7 +451,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Flow=49;
 				}
 				
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==49&&!DontIsPlay("Cooling_the_beaker")){
+				if(Ray.collider.name=="ganZaoQi002"&&Flow==49&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=50;
 				}
@@ -475,7 +475,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("Cooling_the_beaker","C2");
 					Flow=53;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==53&&!DontIsPlay("Cooling_the_beaker")){
+				if(Ray.collider.name=="tianpingbashou"&&Flow==53&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Electronic_says","C1");
 					Flow=54;
 				}
@@ -499,7 +499,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Animation("Electronic_says","C2");
 					Flow=57;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==57&&!DontIsPlay("Electronic_says")){
+				if(Ray.collider.name=="tianpingbashou"&&Flow==57&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=58;
 				}
@@ -529,44 +529,44 @@ public class RENREVIK_Content : MonoBehaviour {
 		// Each of these blocks runs once per frame outside the click handling. When the animation
 		// a step started has ended, it re-enables RENREVIK_The_Mouse, hides the cursor and opens
 		// the next clickable step.
-		if(!DontIsPlay("dryer")&&Flow==2){
+		if(!IsPlaying("dryer")&&Flow==2){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Flow=3;
 		}
-		if(!DontIsPlay("dryer")&&Flow==7){
+		if(!IsPlaying("dryer")&&Flow==7){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=8;
 		}
-		if(!DontIsPlay("Cooling_the_beaker")&&Flow==11){
+		if(!IsPlaying("Cooling_the_beaker")&&Flow==11){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=12;
 		}
-		if(!DontIsPlay("Cooling_the_beaker")&&Flow==15){
+		if(!IsPlaying("Cooling_the_beaker")&&Flow==15){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=16;
 		}
 		
-		if(!DontIsPlay("Electronic_says")&&Flow==19){
+		if(!IsPlaying("Electronic_says")&&Flow==19){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=20;
 		}
 		// Chains the spoon's return and the powder pour. The next block waits for the spoon again
 		// before it swaps zhi002 for the sample in the beaker.
-		if(!DontIsPlay("spoon")&&Flow==25){
+		if(!IsPlaying("spoon")&&Flow==25){
 			Animation("spoon","C2");
 			Animation("powder","C1");
 			Flow=26;
 		}
-		if(!DontIsPlay("spoon")&&Flow==26){
+		if(!IsPlaying("spoon")&&Flow==26){
 			RENREVIK_ModHide.FModName(new string[]{"zhi002"});
 			RENREVIK_ModHide.TModName(new string[]{"rongQi037"});
 			Flow=27;
 		}
-		if(!DontIsPlay("Electronic_says")&&Flow==30){
+		if(!IsPlaying("Electronic_says")&&Flow==30){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=31;
@@ -580,32 +580,32 @@ public class RENREVIK_Content : MonoBehaviour {
 			smog.OpenTimer();
 			Flow=35;
 		}
-		if(Flow==37&&!DontIsPlay("dryer")){
+		if(Flow==37&&!IsPlaying("dryer")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=38;
 		}
-		if(Flow==42&&!DontIsPlay("dryer")){
+		if(Flow==42&&!IsPlaying("dryer")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=43;
 		}
-		if(Flow==46&&!DontIsPlay("Cooling_the_beaker")){
+		if(Flow==46&&!IsPlaying("Cooling_the_beaker")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=47;
 		}
-		if(Flow==50&&!DontIsPlay("Cooling_the_beaker")){
+		if(Flow==50&&!IsPlaying("Cooling_the_beaker")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=51;
 		}
-		if(Flow==54&&!DontIsPlay("Electronic_says")){
+		if(Flow==54&&!IsPlaying("Electronic_says")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=55;
 		}
-		if(Flow==58&&!DontIsPlay("Electronic_says")){
+		if(Flow==58&&!IsPlaying("Electronic_says")){
 			GetComponent<RENREVIK_The_Mouse>().enabled=true;
 			Screen.showCursor=false;
 			Flow=59;
@@ -630,7 +630,7 @@ public class RENREVIK_Content : MonoBehaviour {
 	/// Returns true while any clip on the object is playing. Callers negate it to wait for an
 	/// animation to end.
 	/// </summary>
-	static public bool DontIsPlay(string Name)
+	static public bool IsPlaying(string Name)
 	{
 		return GameObject.Find(Name).animation.isPlaying;
 	}

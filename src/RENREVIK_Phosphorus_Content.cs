@@ -77,24 +77,24 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if(Physics.Raycast(ray,out hit)){
 				// All checks run in order within one frame. A step that starts an animation makes
-				// the next step's DontIsPlay guard fail, which stops one click from advancing two
+				// the next step's IsPlaying guard fail, which stops one click from advancing two
 				// steps.
 				if(hit.collider.name == "rrr" && Flow == -2){
 					Animation("tong_feng_gui","C1");
 					Flow = -1;
 				}
-				if(hit.collider.name == "shi_guan_2" && Flow == -1 && !DontIsPlay("tong_feng_gui")){
+				if(hit.collider.name == "shi_guan_2" && Flow == -1 && !IsPlaying("tong_feng_gui")){
 					Animation("shi_guan_2","C1");
 					Flow = 0;
 				}
-				if(hit.collider.name == "shi_guan_1" && Flow == 1 && !DontIsPlay("shi_guan_2")){
+				if(hit.collider.name == "shi_guan_1" && Flow == 1 && !IsPlaying("shi_guan_2")){
 					Animation("shi_guan_1","C1");
 					Flow = 2;	
 				}
 				// Pick-up: while ToolName is set, the end of Update keeps that object under the
 				// cursor until a matching drop target is clicked.
 				if(hit.collider.name == "bei_ju" || hit.collider.name == "rongQi040"){
-					if(Flow == 3 && !DontIsPlay("shi_guan_1")){
+					if(Flow == 3 && !IsPlaying("shi_guan_1")){
 						ToolName = "beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{
 							"bei_ju","rongQi040"
@@ -171,26 +171,26 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 				}
 				// Flow stays 7 here. The advance to 8 happens below, once the animation reaches
 				// its pause point.
-				if(hit.collider.name == "zheng_liu_shui_1" && !DontIsPlay("bei_ju") && Flow == 7){
+				if(hit.collider.name == "zheng_liu_shui_1" && !IsPlaying("bei_ju") && Flow == 7){
 					Animation("zheng_liu_shui_1","C1");
 				}
-				if(hit.collider.name == "bo_li_bang" && Flow == 9 && !DontIsPlay("zheng_liu_shui_1")){
+				if(hit.collider.name == "bo_li_bang" && Flow == 9 && !IsPlaying("zheng_liu_shui_1")){
 					Animation("bo_li_bang","C2");
 					Flow = 10;
 				}
-				if(hit.collider.name == "rongQi048" && Flow == 10 && !DontIsPlay("bo_li_bang")){
+				if(hit.collider.name == "rongQi048" && Flow == 10 && !IsPlaying("bo_li_bang")){
 					Animation("rong_liang_ping_1","C2");
 					Flow = 11;
 				}
-				if(hit.collider.name == "rongQi047" && Flow == 11 && !DontIsPlay("rong_liang_ping_1")){
+				if(hit.collider.name == "rongQi047" && Flow == 11 && !IsPlaying("rong_liang_ping_1")){
 					Animation("rong_liang_ping_1","C3");
 					Flow = 12;
 				}
-				if(hit.collider.name == "rongQi047" && Flow == 12 && !DontIsPlay("rong_liang_ping_1")){
+				if(hit.collider.name == "rongQi047" && Flow == 12 && !IsPlaying("rong_liang_ping_1")){
 					Animation("rong_liang_ping_1","C4");
 					Flow = 13;
 				}
-				if(hit.collider.name == "rongQi013" && Flow == 13 && !DontIsPlay("rong_liang_ping_1")){
+				if(hit.collider.name == "rongQi013" && Flow == 13 && !IsPlaying("rong_liang_ping_1")){
 					ToolName = "huangseyaoji";
 					RENREVIK_ModHide.FAMod(new string[]{
 						"rongQi013"
@@ -210,7 +210,7 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 					Animation("xi_qu_an", "C1");
 					Flow = 14;
 				}
-				if(hit.collider.name == "zheng_liu_shui_2" && Flow == 14 && !DontIsPlay("xi_qu_an")){
+				if(hit.collider.name == "zheng_liu_shui_2" && Flow == 14 && !IsPlaying("xi_qu_an")){
 					Animation("zheng_liu_shui_2","C1");
 					Flow = 15;
 				}
@@ -221,11 +221,11 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 					Animation("jian_ce_ji","C1");
 					Flow = 19;
 				}
-				if(hit.collider.name == "rongQi056" && Flow == 19 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "rongQi056" && Flow == 19 && !IsPlaying("jian_ce_ji")){
 					Animation("rong_liang_ping_2","C2");
 					Flow = 20;
 				}
-				if(hit.collider.name == "guangDuJi002" && Flow == 23 && !DontIsPlay("rong_liang_ping_2")){
+				if(hit.collider.name == "guangDuJi002" && Flow == 23 && !IsPlaying("rong_liang_ping_2")){
 					Animation("jian_ce_ji","C2");
 					Flow = 24;
 				}
@@ -240,15 +240,15 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 					Animation("jian_ce_ji","C3");
 					Flow = 27;
 				}
-				if(hit.collider.name == "guangDuJi001" && Flow == 27 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi001" && Flow == 27 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C4");
 					Flow = 28;
 				}
-				if(hit.collider.name == "guangDuJi001" && Flow == 28 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi001" && Flow == 28 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C5");
 					Flow = 29;
 				}
-				if(hit.collider.name == "guangDuJi002" && Flow == 29 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi002" && Flow == 29 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C2");
 					Flow = 30;
 				}
@@ -267,21 +267,21 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 					Animation("jian_ce_ji","C3");
 					Flow = 33;
 				}
-				if(hit.collider.name == "guangDuJi001" && Flow == 33 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi001" && Flow == 33 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C4");
 					Flow = 34;
 				}
-				if(hit.collider.name == "guangDuJi001" && Flow == 34 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi001" && Flow == 34 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C5");
 					Flow = 35;
 				}
-				if(hit.collider.name == "guangDuJi002" && Flow == 35 && !DontIsPlay("jian_ce_ji")){
+				if(hit.collider.name == "guangDuJi002" && Flow == 35 && !IsPlaying("jian_ce_ji")){
 					Animation("jian_ce_ji","C2");
 					Flow = 36;
 				}
 				if(hit.collider.name == "guangDuJi017"
 					|| hit.collider.name == "guangDuJi018"){
-					if(Flow == 36 && !DontIsPlay("jian_ce_ji")){
+					if(Flow == 36 && !IsPlaying("jian_ce_ji")){
 							GameObject.Find("bi se bei005").transform.localPosition = 
 								new Vector3(8.0872f , 5.06768f , 25.209f);
 							GameObject.Find("bi se bei006").transform.localPosition = 
@@ -303,11 +303,11 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			}
 		}
 		// Automatic advances run every frame, whether or not there was a click.
-		if(!DontIsPlay("shi_guan_2") && Flow == 0){
+		if(!IsPlaying("shi_guan_2") && Flow == 0){
 			RENREVIK_ModHide.FModName(new string[]{"yeti12"});
 			Flow = 1;
 		}
-		if(!DontIsPlay("shi_guan_1") && Flow == 2){
+		if(!IsPlaying("shi_guan_1") && Flow == 2){
 			RENREVIK_ModHide.FModName(new string[]{"yeti11"});
 			Flow = 3;
 		}
@@ -320,7 +320,7 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 		}
 		// Waits until the flask has stopped while the frozen clip still counts as playing. Then it
 		// restores speed 1 and lets the clip finish.
-		if(!DontIsPlay("rong_liang_ping_1")&& DontIsPlay("zheng_liu_shui_1")&& Flow == 8){
+		if(!IsPlaying("rong_liang_ping_1")&& IsPlaying("zheng_liu_shui_1")&& Flow == 8){
 			GameObject.Find("zheng_liu_shui_1").animation["C1"].speed = 1;
 			Flow = 9;
 		}
@@ -330,12 +330,12 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			Animation("rong_liang_ping_2","C1");
 			Flow = 16;
 		}
-		if(!DontIsPlay("rong_liang_ping_2")&& DontIsPlay("zheng_liu_shui_2")&& Flow == 16){
+		if(!IsPlaying("rong_liang_ping_2")&& IsPlaying("zheng_liu_shui_2")&& Flow == 16){
 			GameObject.Find("zheng_liu_shui_2").animation["C1"].speed = 1;
 			Flow = 17;
 		}
 		//---------------------------------------------------------
-		if(!DontIsPlay("zheng_liu_shui_2")&& Flow == 17){
+		if(!IsPlaying("zheng_liu_shui_2")&& Flow == 17){
 			RENREVIK_ModelYN.SetGameObject(true, new string[]{
 				"ping zi2","ping zi3","ping zi4",
 				"ping zi5","ping zi6"
@@ -348,12 +348,12 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			Animation("bi_se_bei","C1");
 			Flow = 21;
 		}
-		if(!DontIsPlay("bi_se_bei")&& DontIsPlay("rong_liang_ping_2")&& Flow == 21){
+		if(!IsPlaying("bi_se_bei")&& IsPlaying("rong_liang_ping_2")&& Flow == 21){
 			GameObject.Find("rong_liang_ping_2").animation["C2"].speed = 1;
 			Flow = 22;
 		}
 		
-		if(!DontIsPlay("rong_liang_ping_2") && Flow == 22){
+		if(!IsPlaying("rong_liang_ping_2") && Flow == 22){
 			RENREVIK_ModelYN.SetGameObject(true, new string[]{
 				"bi se bei002","bi se bei003","bi se bei004",
 				"bi se bei005","bi se bei006"
@@ -361,7 +361,7 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			Flow = 23;
 		}
 		//-------------------------------
-		if(!DontIsPlay("bi_se_bei") && Flow == 25){
+		if(!IsPlaying("bi_se_bei") && Flow == 25){
 			GameObject.Find("bi se bei002").transform.localPosition = 
 				new Vector3(8.259f , 5.655f , 17.588f);
 			GameObject.Find("bi se bei003").transform.localPosition = 
@@ -371,7 +371,7 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 			Flow = 26;
 		}
 		//------------------------------
-		if(!DontIsPlay("jian_ce_ji") && Flow == 30){
+		if(!IsPlaying("jian_ce_ji") && Flow == 30){
 			// Rewinds C1 almost to its start with speed 0, so the cuvette object holds its first
 			// pose.
 			GameObject.Find("bi_se_bei").animation["C1"].time = 0.0001f;
@@ -409,8 +409,8 @@ public class RENREVIK_Phosphorus_Content : MonoBehaviour {
 	//--------------------------------------------
 	//         判断当前播放的动画是否播放完成
 	//--------------------------------------------
-	public static bool DontIsPlay(string Name){
-		// Despite the name, returns true while the object's animation is still playing.
+	public static bool IsPlaying(string Name){
+		// Returns true while the object's animation is still playing.
 		return GameObject.Find(Name).animation.isPlaying;
 	}
 	
