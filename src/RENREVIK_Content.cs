@@ -136,19 +136,19 @@ public class RENREVIK_Content : MonoBehaviour {
 		// branches. Branches that would follow each other on the same object are held back by the
 		// running-animation checks or by a different collider name.
 		if(Input.GetMouseButton(0)){
-			RaycastHit Ray=new RaycastHit();
-			UnityEngine.Ray ray=Camera.main.ScreenPointToRay(Input.mousePosition);
-			if(Physics.Raycast(ray,out Ray)){
+			RaycastHit hit=new RaycastHit();
+			Ray ray=Camera.main.ScreenPointToRay(Input.mousePosition);
+			if(Physics.Raycast(ray,out hit)){
 				// Each "click object, Flow N" branch starts an animation and moves to N+1. The
 				// matching block after the raycast waits for that animation to finish before
 				// moving to the next clickable step.
-				if(Ray.collider.name=="dianLu017"&&Flow==1){
+				if(hit.collider.name=="dianLu017"&&Flow==1){
 					Animation("dryer","C1");
 					Flow=2;	
 				}
 				// Picking up: the beaker is hidden and the tongs (beizi1/beizi2) are shown.
 				// ToolName makes the tongs follow the cursor at the end of Update.
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==3){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
@@ -158,7 +158,7 @@ public class RENREVIK_Content : MonoBehaviour {
 				// Putting down: the beaker reappears, beaker_two is moved to the station's
 				// position, and the cursor comes back. Flow only advances when the tongs were
 				// really held.
-				if(Ray.collider.name=="wendukongzhiqi"&&ToolName=="beizi1"&&Flow==3){
+				if(hit.collider.name=="wendukongzhiqi"&&ToolName=="beizi1"&&Flow==3){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -167,25 +167,25 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=4;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==4){
+				if(hit.collider.name=="dianLu017"&&Flow==4){
 					Animation("dryer","C2");
 					Flow=5;
 				}
-				if(Ray.collider.name=="dianluSET"&&Flow==5&&!IsPlaying("dryer")){
+				if(hit.collider.name=="dianluSET"&&Flow==5&&!IsPlaying("dryer")){
 					Flow=6;
 				}
-				if(Ray.collider.name=="dianLu017"&&!IsPlaying("dryer")&&Flow==6){
+				if(hit.collider.name=="dianLu017"&&!IsPlaying("dryer")&&Flow==6){
 					Animation("dryer","C1");
 					Flow=7;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==8&&!IsPlaying("dryer")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==8){
+				if(hit.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==8){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -194,22 +194,22 @@ public class RENREVIK_Content : MonoBehaviour {
 					GetComponent<RENREVIK_The_Mouse>().enabled=false;
 					Screen.showCursor=true;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==9){
+				if(hit.collider.name=="dianLu017"&&Flow==9){
 					Animation("dryer","C2");
 					Flow=10;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==10&&!IsPlaying("dryer")){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==10&&!IsPlaying("dryer")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=11;
 				}
-				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
+				if(hit.collider.name=="rongQi003"||hit.collider.name=="rongQi004"){
 					if(Flow==12){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="ganZaoQi001"&&Flow==12&&ToolName=="beizi1"){
+				if(hit.collider.name=="ganZaoQi001"&&Flow==12&&ToolName=="beizi1"){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -218,25 +218,25 @@ public class RENREVIK_Content : MonoBehaviour {
 					GetComponent<RENREVIK_The_Mouse>().enabled=false;
 					Screen.showCursor=true;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==13){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==13){
 					Animation("Cooling_the_beaker","C2");
 					Flow=14;
 				}
 				
 				// Clicked on the same collider as the step above. Without the isPlaying check, a
 				// held button would play C1 in the frame right after C2 started.
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==14&&!IsPlaying("Cooling_the_beaker")){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==14&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=15;
 				}
-				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
+				if(hit.collider.name=="rongQi003"||hit.collider.name=="rongQi004"){
 					if(Flow==16&&!IsPlaying("Cooling_the_beaker")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&Flow==16&&ToolName=="beizi1"){
+				if(hit.collider.name=="zuozi"&&Flow==16&&ToolName=="beizi1"){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -245,22 +245,22 @@ public class RENREVIK_Content : MonoBehaviour {
 					GetComponent<RENREVIK_The_Mouse>().enabled=false;
 					Screen.showCursor=true;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==17){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==17){
 					Animation("Cooling_the_beaker","C2");
 					Flow=18;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==18&&!IsPlaying("Cooling_the_beaker")){
+				if(hit.collider.name=="tianpingbashou"&&Flow==18&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Electronic_says","C1");
 					Flow=19;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==20&&!IsPlaying("Electronic_says")){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="tianpingdibu"&&ToolName=="beizi1"&&Flow==20){
+				if(hit.collider.name=="tianpingdibu"&&ToolName=="beizi1"&&Flow==20){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -269,47 +269,47 @@ public class RENREVIK_Content : MonoBehaviour {
 					GameObject.Find("beaker_two").transform.position=new Vector3(7.92f,-0.3f,12.27f);
 					Flow=21;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==21){
+				if(hit.collider.name=="tianpingbashou"&&Flow==21){
 					Animation("Electronic_says","C2");
 					Flow=22;
 				}
 				// Same guard as for the cooling cabinet: it waits for C2 to end before C1 so a
 				// held click cannot skip the step.
-				if(Ray.collider.name=="tianpingbashou"&&Flow==22&&!IsPlaying("Electronic_says")){
+				if(hit.collider.name=="tianpingbashou"&&Flow==22&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=23;
 				}
-				if(Ray.collider.name=="rongQi004"&&Flow==23){
+				if(hit.collider.name=="rongQi004"&&Flow==23){
 					OpenTime.OpenTimer();
 					Flow=24;
 				}
 				// The spoon can only be taken once the lid has finished moving.
-				if(Ray.collider.name=="spoon"&&Flow==24&&!OpenTime.IsOpenTimer){
+				if(hit.collider.name=="spoon"&&Flow==24&&!OpenTime.IsOpenTimer){
 					ToolName="saozi";
 					RENREVIK_ModHide.FAMod(new string[]{"spoon"});
 					RENREVIK_ModHide.TModName(new string[]{"saozi"});
 				}
-				if(Ray.collider.name=="zhi001"&&ToolName=="saozi"&&Flow==24){
+				if(hit.collider.name=="zhi001"&&ToolName=="saozi"&&Flow==24){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"spoon"});
 					RENREVIK_ModHide.FModName(new string[]{"saozi"});
 					Animation("spoon","C1");
 					Flow=25;
 				}
-				if(Ray.collider.name=="rongQi004"&&Flow==27){
+				if(hit.collider.name=="rongQi004"&&Flow==27){
 					StopTime.OpenTimer();
 					Flow=28;
 					
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==28&&!StopTime.IsOpenTimer){
+				if(hit.collider.name=="tianpingbashou"&&Flow==28&&!StopTime.IsOpenTimer){
 					Animation("Electronic_says","C2");
 					Flow=29;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==29&&!IsPlaying("Electronic_says")){
+				if(hit.collider.name=="tianpingbashou"&&Flow==29&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=30;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==31&&!IsPlaying("Electronic_says")){
 						ToolName="beizi1";
 						// rongQi037 (the sample) is hidden and shown along with the beaker, so it
@@ -318,7 +318,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="lubi"&&ToolName=="beizi1"&&Flow==31){
+				if(hit.collider.name=="lubi"&&ToolName=="beizi1"&&Flow==31){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003","rongQi037"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -327,18 +327,18 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=32;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==32){
+				if(hit.collider.name=="tianpingbashou"&&Flow==32){
 					Animation("Electronic_says","C2");
 					Flow=33;
 					NewFlow=1;
 				}
 				// NewFlow gates the sub-steps of Flow 33: first the scale (1), then rrr (2), then
 				// the furnace door.
-				if(Ray.collider.name=="rrr"&&NewFlow==1&&Flow==33){
+				if(hit.collider.name=="rrr"&&NewFlow==1&&Flow==33){
 					Animation("tong_feng_gui","C1");
 					NewFlow=2;
 				}
-				if(Ray.collider.name=="wanYongLu002"&&Flow==33&&!IsPlaying("Electronic_says")){
+				if(hit.collider.name=="wanYongLu002"&&Flow==33&&!IsPlaying("Electronic_says")){
 					if(NewFlow==2){
 						WYL_Switch.OpenTimer();
 						Flow=34;
@@ -347,7 +347,7 @@ public class RENREVIK_Content : MonoBehaviour {
 				}
 				// Closes the door and turns the light off. It only works after the smog timer has
 				// set NewFlow to 3.
-				if(Ray.collider.name=="wanYongLu002"&&Flow==35){
+				if(hit.collider.name=="wanYongLu002"&&Flow==35){
 					if(NewFlow==3){
 						GameObject.Find("wanYongLu002").transform.localRotation=Quaternion.Euler(0,0,0);
 						GameObject.Find("Point light").light.enabled=false;
@@ -356,7 +356,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						NewFlow=4;
 					}
 				}
-				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
+				if(hit.collider.name=="rongQi003"||hit.collider.name=="rongQi004"){
 					if(Flow==35&&!smog.IsOpenTimer&&NewFlow==4){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
@@ -364,7 +364,7 @@ public class RENREVIK_Content : MonoBehaviour {
 						NewFlow=5;
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==35&&NewFlow==5){
+				if(hit.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==35&&NewFlow==5){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -375,18 +375,18 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=36;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==36){
+				if(hit.collider.name=="dianLu017"&&Flow==36){
 					Animation("dryer","C1");
 					Flow=37;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==38){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="wendukongzhiqi"&&Flow==38&&ToolName=="beizi1"){
+				if(hit.collider.name=="wendukongzhiqi"&&Flow==38&&ToolName=="beizi1"){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -395,25 +395,25 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=39;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==39){
+				if(hit.collider.name=="dianLu017"&&Flow==39){
 					Animation("dryer","C2");
 					Flow=40;
 				}
-				if(Ray.collider.name=="dianluSET"&&Flow==40&&!IsPlaying("dryer")){
+				if(hit.collider.name=="dianluSET"&&Flow==40&&!IsPlaying("dryer")){
 					Flow=41;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==41){
+				if(hit.collider.name=="dianLu017"&&Flow==41){
 					Animation("dryer","C1");
 					Flow=42;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==43){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==43){
+				if(hit.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==43){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -422,22 +422,22 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=44;
 				}
-				if(Ray.collider.name=="dianLu017"&&Flow==44){
+				if(hit.collider.name=="dianLu017"&&Flow==44){
 					Animation("dryer","C2");
 					Flow=45;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==45&&!IsPlaying("dryer")){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==45&&!IsPlaying("dryer")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=46;
 				}
-				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
+				if(hit.collider.name=="rongQi003"||hit.collider.name=="rongQi004"){
 					if(Flow==47){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="ganZaoQi001"&&Flow==47&&ToolName=="beizi1"){
+				if(hit.collider.name=="ganZaoQi001"&&Flow==47&&ToolName=="beizi1"){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -446,23 +446,23 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=48;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==48){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==48){
 					Animation("Cooling_the_beaker","C2");
 					Flow=49;
 				}
 				
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==49&&!IsPlaying("Cooling_the_beaker")){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==49&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Cooling_the_beaker","C1");
 					Flow=50;
 				}
-				if(Ray.collider.name=="rongQi003"||Ray.collider.name=="rongQi004"){
+				if(hit.collider.name=="rongQi003"||hit.collider.name=="rongQi004"){
 					if(Flow==51){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==51){
+				if(hit.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==51){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -471,22 +471,22 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=52;
 				}
-				if(Ray.collider.name=="ganZaoQi002"&&Flow==52){
+				if(hit.collider.name=="ganZaoQi002"&&Flow==52){
 					Animation("Cooling_the_beaker","C2");
 					Flow=53;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==53&&!IsPlaying("Cooling_the_beaker")){
+				if(hit.collider.name=="tianpingbashou"&&Flow==53&&!IsPlaying("Cooling_the_beaker")){
 					Animation("Electronic_says","C1");
 					Flow=54;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==55){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="tianpingdibu"&&ToolName=="beizi1"&&Flow==55){
+				if(hit.collider.name=="tianpingdibu"&&ToolName=="beizi1"&&Flow==55){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -495,22 +495,22 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=56;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==56){
+				if(hit.collider.name=="tianpingbashou"&&Flow==56){
 					Animation("Electronic_says","C2");
 					Flow=57;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==57&&!IsPlaying("Electronic_says")){
+				if(hit.collider.name=="tianpingbashou"&&Flow==57&&!IsPlaying("Electronic_says")){
 					Animation("Electronic_says","C1");
 					Flow=58;
 				}
-				if(Ray.collider.name=="rongQi004"||Ray.collider.name=="rongQi003"){
+				if(hit.collider.name=="rongQi004"||hit.collider.name=="rongQi003"){
 					if(Flow==59){
 						ToolName="beizi1";
 						RENREVIK_ModHide.FAMod(new string[]{"rongQi004","rongQi003"});
 						RENREVIK_ModHide.TModName(new string[]{"beizi1","beizi2"});
 					}
 				}
-				if(Ray.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==59){
+				if(hit.collider.name=="zuozi"&&ToolName=="beizi1"&&Flow==59){
 					ToolName=string.Empty;
 					RENREVIK_ModHide.TAMod(new string[]{"rongQi004","rongQi003"});
 					RENREVIK_ModHide.FModName(new string[]{"beizi1","beizi2"});
@@ -519,7 +519,7 @@ public class RENREVIK_Content : MonoBehaviour {
 					Screen.showCursor=true;
 					Flow=60;
 				}
-				if(Ray.collider.name=="tianpingbashou"&&Flow==60){
+				if(hit.collider.name=="tianpingbashou"&&Flow==60){
 					Animation("Electronic_says","C2");
 					Flow=61;
 				}
