@@ -43,9 +43,7 @@ public class RENREVIK_Choice_Calcium : MonoBehaviour {
 		{
 			if(Flow == i)
 			{
-				string[] Solition_Text = new string[]{ Solition[i][0].ToString(), Solition[i][1].ToString(), Solition[i][2].ToString(), Solition[i][3].ToString()};
-			
-				Form_Question.ShowWindow(Issue[i], Solition_Text);
+				Form_Question.ShowWindow(Issue[i], Solition[i]);
 				YN = true;
 			}
 		}

@@ -51,8 +51,7 @@ public class RENREVIK_Choice_Question : MonoBehaviour
             {
                 if(Flow == a)
                 {
-                    string[] ABCD  = new string[]{Solition[a][0].ToString() , Solition[a][1].ToString() , Solition[a][2].ToString() , Solition[a][3].ToString()};
-                    Form_Question.ShowWindow(Issue[a] , ABCD);
+                    Form_Question.ShowWindow(Issue[a] , Solition[a]);
                     YN = true;
                 }
             }

@@ -56,11 +56,7 @@ public class RENREVIK_Content_Question : MonoBehaviour {
 		if(Matter && YN == false){
 			for(int i = 0; i < Solition.Length; i++){
 				if(Flow == i){
-					string[] SXuanXiang = new string[]{
-						Solition[i][0].ToString() , Solition[i][1].ToString() , Solition[i][2].ToString() ,
-						Solition[i][3].ToString()
-					};
-					Form_Question.ShowWindow(Issue[i] , SXuanXiang);
+					Form_Question.ShowWindow(Issue[i] , Solition[i]);
 					// Keeps this question from being reshown every frame until the timer frees it.
 					YN = true;
 				}

@@ -58,11 +58,7 @@ public class RENREVIK_Phosphorus_Content_Calcium : MonoBehaviour {
 		if(Matter && YN == false){
 			for(int i = 0; i < Solition.Length; i++){
 				if(Flow == i){
-					string[] SXuanXiang = new string[]{
-						Solition[i][0].ToString() , Solition[i][1].ToString() , Solition[i][2].ToString() ,
-						Solition[i][3].ToString()
-					};
-					Form_Question.ShowWindow(Issue[i], SXuanXiang);
+					Form_Question.ShowWindow(Issue[i], Solition[i]);
 					// YN stops the same question from being reopened every frame.
 					YN = true;
 				}
