@@ -79,8 +79,6 @@ public class Form_Question : MonoBehaviour {
 	//-------------------------------------------------------
 	public static void ShowWindow(string SQuestion , string[] SXuanXiang){
 		Question = SQuestion;
-		XuanXiang = null;
-		XuanXiang = new string[SXuanXiang.Length];
 		// Keeps a reference to the caller's array, not a copy.
 		XuanXiang = SXuanXiang;
 		
