@@ -1,6 +1,4 @@
-using System.Diagnostics;
 using UnityEngine;
-using Debug = UnityEngine.Debug;
 
 /// <summary>
 /// Drives the whole lab as one step counter: each click on a named collider only acts when Flow
