@@ -398,8 +398,8 @@ public class RENREVIK_Calcium : MonoBehaviour {
 			return;
 		// The +2 offsets keep the held tool just off the cursor ray so the raycast still hits the
 		// scene behind it.
-		Vector3 tem = camera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x+2, Input.mousePosition.y+2, camera.nearClipPlane+2));//跟随鼠标的实际位置动做（+2可以消除射线检测的影响）
-		GameObject.Find(ToolName).transform.position = tem;
+		Vector3 pos = camera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x+2, Input.mousePosition.y+2, camera.nearClipPlane+2));//跟随鼠标的实际位置动做（+2可以消除射线检测的影响）
+		GameObject.Find(ToolName).transform.position = pos;
 	}
 
 	void FixedUpdate()

@@ -558,8 +558,8 @@ public class RENREVIK_Operation : MonoBehaviour {
 		}
 		// Uses this object's camera component; the 2 pixel offset and near plane plus 2 keep the
 		// held object just in front of the view.
-		Vector3 temp = camera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x + 2,Input.mousePosition.y + 2,camera.nearClipPlane + 2));
-		GameObject.Find(ToolName).transform.position = temp;
+		Vector3 pos = camera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x + 2,Input.mousePosition.y + 2,camera.nearClipPlane + 2));
+		GameObject.Find(ToolName).transform.position = pos;
 	}
 	
 	public void OpenLid()
